@@ -1,0 +1,10 @@
+/*
+ * The single action for general tracking events, which records navigation to a page.
+ */
+namespace LatexFormulaRenderer.Xamarin.Models.Tracking
+{
+	public enum TrackingGeneralEventAction
+	{
+		NavigationToPage,
+	}
+}

@@ -1,0 +1,11 @@
+/*
+ * Keys for extra tracking parameters, namely the category and the distribution platform.
+ */
+namespace LatexFormulaRenderer.Xamarin.Models.Tracking
+{
+	public enum TrackingParameterKey
+	{
+		Category,
+		DistributionPlatform,
+	}
+}
