@@ -21,7 +21,6 @@ using Xamarin.Forms.Xaml;
 
 namespace LatexFormulaRenderer.Xamarin
 {
-    [XamlFilePath("App.xaml")]
     public partial class App : Application
     {
         private IContainer container;
@@ -42,7 +41,7 @@ namespace LatexFormulaRenderer.Xamarin
             // constructor returns, not inside it.
             Device.BeginInvokeOnMainThread(() =>
             {
-                MainPage = ServiceLocator.Current.GetInstance<IMainPage>();
+                MainPage = (Page)ServiceLocator.Current.GetInstance<IMainPage>();
             });
         }
 

@@ -4,6 +4,7 @@
  */
 using LatexFormulaRenderer.Xamarin.Models;
 using LatexFormulaRenderer.Xamarin.Services.Interfaces;
+using PrideVan.Xamarin.Models;
 
 namespace LatexFormulaRenderer.Xamarin.Services.Implementations
 {

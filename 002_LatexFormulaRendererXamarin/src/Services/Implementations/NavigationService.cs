@@ -33,13 +33,13 @@ namespace LatexFormulaRenderer.Xamarin.Services.Implementations
                 await Task.Delay(100);
             mainMasterDetailPage.IsPresented = false;
 
-            // Each navigation sends one general event with the navigation page's title as an extra
+            // Each navigation sends one general event with the shown page's title as an extra
             // parameter.
             tracker.TrackEvent(
                 TrackingEventCategory.GeneralEvent,
                 TrackingGeneralEventAction.NavigationToPage.ToString(),
                 ("PageTitle"
-                , navigationPage.Title));
+                , navigationPage.CurrentPage.Title));
             await Task.CompletedTask;
         }
 

@@ -17,6 +17,7 @@ using LatexFormulaRenderer.Xamarin.Services.Interfaces;
 using LatexFormulaRenderer.Xamarin.ViewModels.Interfaces;
 using PropertyChanged;
 using Xamarin.Forms;
+using MenuItem = LatexFormulaRenderer.Xamarin.Models.MenuItem;
 
 namespace LatexFormulaRenderer.Xamarin.ViewModels.Implementations
 {

@@ -3,7 +3,7 @@
  * interface yields the matching page. XamarinFormsModule hands this module to
  * RegistrationStaticHelper.RegisterModule.
  */
-using PrideVan.RegistrationAbstractions.Interfaces;
+using IndustrialMathematics.RegistrationAbstractions.Interfaces;
 using LatexFormulaRenderer.Xamarin.Pages.Implementations;
 using LatexFormulaRenderer.Xamarin.Pages.Interfaces;
 

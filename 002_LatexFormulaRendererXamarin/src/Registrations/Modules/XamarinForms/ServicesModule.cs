@@ -2,7 +2,7 @@
  * Maps the tracking, feature status and navigation service interfaces to their implementations for
  * the container.
  */
-using PrideVan.RegistrationAbstractions.Interfaces;
+using IndustrialMathematics.RegistrationAbstractions.Interfaces;
 using LatexFormulaRenderer.Xamarin.Services.Implementations;
 using LatexFormulaRenderer.Xamarin.Services.Interfaces;
 

@@ -2,7 +2,7 @@
  * Maps the view model interfaces for the about, menu, formula and text screens to their
  * implementations.
  */
-using PrideVan.RegistrationAbstractions.Interfaces;
+using IndustrialMathematics.RegistrationAbstractions.Interfaces;
 using LatexFormulaRenderer.Xamarin.ViewModels.Implementations;
 using LatexFormulaRenderer.Xamarin.ViewModels.Interfaces;
 

@@ -2,8 +2,8 @@
  * Gathers the page, view model and service registrations of the Xamarin.Forms layer into one
  * module by passing each sub-module to RegistrationStaticHelper with the same registrator.
  */
-using PrideVan.RegistrationAbstractions.Interfaces;
-using PrideVan.RegistrationAbstractions.StaticHelpers;
+using IndustrialMathematics.RegistrationAbstractions.Interfaces;
+using IndustrialMathematics.RegistrationAbstractions.StaticHelpers;
 
 namespace LatexFormulaRenderer.Xamarin.Registrations.Modules.XamarinForms
 {
