@@ -1,5 +1,5 @@
 /*
- * One test a job, through the app as the platform stand-in loads it.
+ * Tests of the app's features, through the app as the platform stand-in loads it.
  */
 using System;
 using System.Linq;
@@ -15,7 +15,7 @@ using static LatexFormulaRenderer.Tests.LoadedApp;
 
 namespace LatexFormulaRenderer.Tests
 {
-    public class JobTests
+    public class AppTests
     {
         [Fact]
         public void StartShowsMenuAndFormulaPageAndTracksPageViews()
