@@ -32,7 +32,7 @@ namespace LatexFormulaRenderer.Xamarin.Pages.Implementations
 			var menuViewModel = menuPage.BindingContext as IMenuViewModel;
 
 			Master = menuPage as Page;
-			Detail = (Page)menuViewModel.SelectedMenuItemPage;
+			Detail = menuViewModel.SelectedMenuItemPage;
 		}
 
 		/// <summary>
